@@ -1,0 +1,215 @@
+namespace StandardUtilityFinal.Views
+{
+    /// <summary>
+    /// Interaction logic for MouseAndKeyboardTweaks.xaml
+    /// </summary>
+    public partial class MouseAndKeyboardTweaks
+    {
+        /// <summary>
+        /// Hosts the mouse and keyboard buttons. Each handler runs one script from the Batch folder
+        /// beside the executable, and a paired Exited handler reports when that script ends.
+        /// </summary>
+        public MouseAndKeyboardTweaks()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Runs the MDQS script elevated and hidden. The result is reported later by
+        /// DisableUnecessaryProcess_Exited1, not by this method.
+        /// </summary>
+        private void MDQS(object sender, System.Windows.RoutedEventArgs e)
+        {
+            // The path is resolved against the application base directory, not the working
+            // directory, so a shortcut started from elsewhere still finds the Batch folder.
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "tué.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                // The runas verb only takes effect through shell execute, which is the .NET
+                // Framework default for Process. It makes Windows show an elevation prompt before
+                // the script runs.
+                Unecessary.StartInfo.Verb = "runas";
+                // Without this flag the Exited event is never raised, and no completion message
+                // would appear.
+                Unecessary.EnableRaisingEvents = true;
+                // The handler is attached before Start, so a script that ends almost at once still
+                // raises the event on this subscriber.
+                Unecessary.Exited += DisableUnecessaryProcess_Exited1;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                // Start returns as soon as the script launches. The click handler does not wait
+                // for the script, so the page stays responsive.
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                // Any failure to launch lands here, not just a missing file. Declining the
+                // elevation prompt also throws, so it shows this same path message.
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+        /// <summary>
+        /// Runs on a thread-pool thread when the script ends, whatever its exit code. "Success"
+        /// therefore means only that the script finished.
+        /// </summary>
+        private void DisableUnecessaryProcess_Exited1(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("MDQS Set Successfully", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+
+        /// <summary>
+        /// Same elevated, hidden launch pattern as MDQS, using a different script and messages.
+        /// </summary>
+        private void CSRSS(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "savais.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                Unecessary.StartInfo.Verb = "runas";
+                Unecessary.EnableRaisingEvents = true;
+                Unecessary.Exited += CSRSSProcess_Exited;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+        private void CSRSSProcess_Exited(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("CSRSS Set To Real-Time Successfully", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+
+        /// <summary>
+        /// Sticky Keys button. Elevated, hidden launch of its own script; StickyProcess_Exited
+        /// reports completion.
+        /// </summary>
+        private void Button_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "peau.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                Unecessary.StartInfo.Verb = "runas";
+                Unecessary.EnableRaisingEvents = true;
+                Unecessary.Exited += StickyProcess_Exited;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Raised from a background thread. MessageBox.Show works there without an owner window, so
+        /// the box may not be centred on the app.
+        /// </summary>
+        private void StickyProcess_Exited(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("Sticky Keys Disabled Successfully", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+
+        /// <summary>
+        /// Mouse acceleration button, using the same elevated launch pattern as the other buttons
+        /// on this page.
+        /// </summary>
+        private void Button_Click_1(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "société.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                Unecessary.StartInfo.Verb = "runas";
+                Unecessary.EnableRaisingEvents = true;
+                Unecessary.Exited += MouseAccelProcess_Exited;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+
+        private void MouseAccelProcess_Exited(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("Mouse Acceleration Disabled Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+
+        /// <summary>
+        /// Keyboard tweaks button. Its warning and completion boxes reuse the "Mouse Acceleration"
+        /// caption.
+        /// </summary>
+        private void Button_Click_2(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "accepté.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                Unecessary.StartInfo.Verb = "runas";
+                Unecessary.EnableRaisingEvents = true;
+                Unecessary.Exited += KeyboardProcess_Exited;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Fires for any exit code, like the other Exited handlers on this page.
+        /// </summary>
+        private void KeyboardProcess_Exited(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+
+        /// <summary>
+        /// Mouse tweaks button, using the same elevated, hidden launch pattern.
+        /// </summary>
+        private void Button_Click_3(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "connard.bat");
+            var Unecessary = new System.Diagnostics.Process();
+            try
+            {
+                Unecessary.StartInfo.FileName = BatchTask;
+                Unecessary.StartInfo.Verb = "runas";
+                Unecessary.EnableRaisingEvents = true;
+                Unecessary.Exited += MouseTweakProcess_Exited1;
+                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Unecessary.Start();
+            }
+            catch (System.Exception)
+            {
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                return;
+            }
+        }
+        private void MouseTweakProcess_Exited1(object sender, System.EventArgs e)
+        {
+            System.Windows.MessageBox.Show("Mouse Tweaked Successfully", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            return;
+        }
+    }
+}

@@ -1,0 +1,640 @@
+using Microsoft.Win32;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace StandardUtilityFinal.Views
+{
+    /// <summary>
+    /// Interaction logic for ServiceTweaks.xaml
+    /// </summary>
+    public partial class ServiceTweaks : UserControl
+    {
+        public ServiceTweaks()
+        {
+            InitializeComponent();
+        }
+
+        private void DisableWifiButton(object sender, RoutedEventArgs e)
+        {
+  
+
+            // Each handler runs one batch file from the Batch folder beside the executable, so the
+            // file must ship with the app under exactly this name, including any accented letters.
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "equipaje.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+                
+
+                process.StartInfo.FileName = batPath;
+                // The "runas" verb needs the shell to start the file, which relies on
+                // UseShellExecute staying true, its default on .NET Framework; setting it false
+                // would make the verb ignored and the script would run without elevation.
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                // Exited is raised on a thread-pool thread because no SynchronizingObject is set,
+                // so this handler runs off the UI thread; it only shows a MessageBox, and anything
+                // touching controls there would need the Dispatcher.
+                process.Exited += DisableWifiProcess_Exited;
+
+
+                // Start the process
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                // Start throws Win32Exception both when the file is missing and when the user
+                // declines the UAC prompt, so the catch below reports either case as a missing
+                // path.
+                process.Start();
+            }
+            catch (Exception)
+            {
+                // Any failure before or during Start lands here, and in that case no Exited
+                // handler ever fires.
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+            
+
+        }
+        private void DisableWifiProcess_Exited(object sender, EventArgs e)
+        {
+            // This fires whenever the script process ends, whatever its exit code, so it reports
+            // success even if the script failed partway.
+            MessageBox.Show("Wifi Services Disabled Successfully", "Disable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableBTButton(object sender, RoutedEventArgs e)
+        {
+
+
+            // The pattern matches DisableWifiButton; only the batch name, the Exited handler and
+            // the dialog titles differ between handlers.
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "techo.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisableBTProcess_Exited;
+
+
+                // Start the process
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableBTProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Bluetooth Services Disabled Successfully", "Disable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableRemoteButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "salmón.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisableRemoteProcess_Exited;
+
+
+                // Start the process
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Remote Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableRemoteProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Remote Services Disabled Successfully", "Disable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableXboxButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "azúcar.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisableXboxProcess_Exited;
+
+
+                // Start the process
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableXboxProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Xbox Services Disabled Successfully", "Disable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableWifiButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "despertador.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnableWifiProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+
+                // This dialog is shown right after Start returns, so the script may finish while
+                // it is still open and the Exited message can appear on top of it or before it.
+                MessageBox.Show("Please wait for program to execute, this may take a minute.", "Please Wait", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableWifiProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Wifi Services Enabled Successfully", "Enable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableBTButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "humedad.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnableBTProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+
+                // As in EnableWifiButton, this dialog is shown after Start returns; it is not a
+                // wait, and the script keeps running behind it.
+                MessageBox.Show("Please wait for program to execute, this may take a minute.", "Please Wait", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableBTProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Bluetooth Services Enabled Successfully", "Enable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableRemoteButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "mono.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnableRemoteProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Remote Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableRemoteProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Remote Services Enabled Successfully", "Enable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableXboxButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "león.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnableXboxProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableXboxProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Xbox Services Enabled Successfully", "Enable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnablePrinterButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "fútbol.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnablePrintProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnablePrintProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Print Services Enabled Successfully", "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableUnecessaryButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "ue.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                // The handler with the "1" suffix is the one wired here; EnableStoreProcess_Exited
+                // further down is not subscribed by any handler shown.
+                process.Exited += EnableUnecessaryProcess_Exited1;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableUnecessaryProcess_Exited1(object sender, EventArgs e)
+        {
+            MessageBox.Show("Unecessary Services Enabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableStoreButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "ratón.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                // This subscribes EnableStoreProcess_Exited1, whose text matches this button;
+                // EnableStoreProcess_Exited carries a different message.
+                process.Exited += EnableStoreProcess_Exited1;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableStoreProcess_Exited1(object sender, EventArgs e)
+        {
+            MessageBox.Show("Store Services Enabled Successfully", "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableStoreProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Unecessary Services Disabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void EnableTaskButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "camaleón.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += EnableTaskProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Tasks", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void EnableTaskProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Tasks Enabled Successfully", "Enable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisablePrinterButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "anguila.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisablePrintProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisablePrintProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Print Services Disabled Successfully", "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableUnecessaryButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "ud.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisableUnecessaryProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableUnecessaryProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Unecessary Services Disabled Successfully", "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableStoreButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "veut.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                process.Exited += DisableStoreProcess_Exited;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableStoreProcess_Exited(object sender, EventArgs e)
+        {
+            MessageBox.Show("Store Services Disabled Successfully", "Disable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+        private void DisableTaskButton(object sender, RoutedEventArgs e)
+        {
+
+
+            string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "ii.bat");
+
+            try
+            {
+                // Create a new process and set the file name and arguments
+                Process process = new Process();
+
+
+                process.StartInfo.FileName = batPath;
+                process.StartInfo.Verb = "runas";
+
+                // Enable raising events, including the Exited event
+                process.EnableRaisingEvents = true;
+                // This button runs the task script but reuses a handler named for the store, and
+                // that handler's dialog title says "MS Store Services" while its body says tasks.
+                process.Exited += DisableStoreProcess_Exited1;
+
+
+                process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                process.Start();
+            }
+            catch (Exception)
+            {
+                // The dialog title here differs from the button's "Disable Tasks" label; keep it
+                // in line with the handler below if either changes.
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "MS Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+
+            }
+
+
+        }
+        private void DisableStoreProcess_Exited1(object sender, EventArgs e)
+        {
+            MessageBox.Show("Tasks Disabled Successfully", "MS Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+
+        }
+
+    }
+}
