@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Get-AppxPackage -AllUsers *Microsoft.Messaging* | Foreach {Add-AppxPackage -DisableDevelopmentMode -Register (Join-Path $_.InstallLocation 'AppXManifest.xml')}"

@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Get-AppxPackage *Microsoft.MixedReality.Portal* | Remove-AppxPackage"

@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Get-AppxPackage *Microsoft.Office.OneNote* | Remove-AppxPackage"

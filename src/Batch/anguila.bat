@@ -1,0 +1,5 @@
+@echo off
+sc config Spooler start= disabled
+sc stop Spooler
+sc config PrintNotify start= disabled
+sc stop PrintNotify

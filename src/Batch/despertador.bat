@@ -1,0 +1,4 @@
+@echo off
+sc config WlanSvc start= auto
+sc start WlanSvc
+sc config wcncsvc start= demand

@@ -1,0 +1,2 @@
+@echo off
+cleanmgr /d %SystemDrive%

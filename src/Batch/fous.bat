@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Clear-RecycleBin -Force"

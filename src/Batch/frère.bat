@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Get-ChildItem 'HKLM:\SYSTEM\CurrentControlSet\Control\Class\{4d36e968-e325-11ce-bfc1-08002be10318}' -ErrorAction SilentlyContinue | Where-Object { $_.PSChildName -match '^\d{4}$' } | ForEach-Object { Set-ItemProperty -Path $_.PSPath -Name RMHdcpKeyglobZero -Value 1 -Type DWord; Set-ItemProperty -Path $_.PSPath -Name DisableDynamicPstate -Value 1 -Type DWord }"

@@ -1,0 +1,2 @@
+@echo off
+powershell -NoProfile -Command "Reset-NetAdapterAdvancedProperty -Name * -DisplayName *"

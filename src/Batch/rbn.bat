@@ -1,0 +1,4 @@
+@echo off
+bcdedit /deletevalue disabledynamictick
+bcdedit /deletevalue useplatformtick
+bcdedit /deletevalue tscsyncpolicy
