@@ -42,6 +42,7 @@ namespace StandardUtilityFinal
             // read the session it sets up; on failure the process exits at once rather than
             // leaving a window that can never authenticate.
             KeyAuthApp.init();
+            AutoUpdateKeyAuth();
             if (!KeyAuthApp.response.success)
             {
                 MessageBox.Show(KeyAuthApp.response.message);
@@ -163,6 +164,11 @@ namespace StandardUtilityFinal
                             System.IO.Directory.Delete(destinationDir, true);
                         }
                         System.IO.Directory.CreateDirectory(destinationDir);
+                        string destinationFile = System.IO.Path.Combine(destinationDir, System.IO.Path.GetFileName(new Uri(KeyAuthApp.app_data.downloadLink).LocalPath));
+                        using (var client = new System.Net.WebClient())
+                        {
+                            client.DownloadFile(KeyAuthApp.app_data.downloadLink, destinationFile);
+                        }
                     }
                 }
                 Environment.Exit(0);

@@ -177,9 +177,7 @@ namespace StandardUtilityFinal
             }
             else
             {
-                // This message refers to a key even though the sign-in path sends a username and
-                // password.
-                MessageBox.Show("Failed, Please make sure that the key is valid.", "Failed", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show("Failed, Please make sure that the username and password are valid.", "Failed", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 

@@ -52,7 +52,7 @@ namespace StandardUtilityFinal.Views
         /// </summary>
         private void TempProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Temp Cleared Successfully", "Enable Alt Tab", MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBox.Show("Temp Cleared Successfully", "Temp", MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
@@ -97,7 +97,7 @@ namespace StandardUtilityFinal.Views
             }
             catch (Exception)
             {
-                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Windows Error Reporting", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Windows Update Cache", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 
         }

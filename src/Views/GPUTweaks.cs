@@ -131,8 +131,7 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Bound to the Hidden Registry button; its failure warning uses the telemetry title while
-        /// its success message uses Hidden Registry.
+        /// Bound to the Hidden Registry button.
         /// </summary>
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
@@ -149,7 +148,7 @@ namespace StandardUtilityFinal.Views
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Nvidia Telemetry Disabled", MessageBoxButton.OK, MessageBoxImage.Warning);
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Hidden Registry", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
         }
 
@@ -177,7 +176,7 @@ namespace StandardUtilityFinal.Views
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Nvidia Telemetry Disabled", MessageBoxButton.OK, MessageBoxImage.Warning);
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Timer Coalescing", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
         }
 

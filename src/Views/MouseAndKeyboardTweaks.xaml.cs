@@ -152,8 +152,7 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Keyboard tweaks button. Its warning and completion boxes reuse the "Mouse Acceleration"
-        /// caption.
+        /// Keyboard tweaks button, using the same elevated, hidden launch pattern.
         /// </summary>
         private void Button_Click_2(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -170,7 +169,7 @@ namespace StandardUtilityFinal.Views
             }
             catch (System.Exception)
             {
-                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
                 return;
             }
         }
@@ -180,7 +179,7 @@ namespace StandardUtilityFinal.Views
         /// </summary>
         private void KeyboardProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             return;
         }
 

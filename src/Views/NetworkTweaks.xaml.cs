@@ -20,8 +20,8 @@ namespace StandardUtilityFinal.Views
 
         }
         /// <summary>
-        /// Launches its own script with the same hidden, event-raising pattern as the buttons
-        /// below. The markup shown does not bind it to any control.
+        /// Tweak Ethernet Adapter Settings button. Launches its own script with the same hidden,
+        /// event-raising pattern as the buttons below.
         /// </summary>
         private void Ethernet(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -56,8 +56,8 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Follows the same pattern as Ethernet but with a separate script and caption. The markup
-        /// shown does not wire it to any control either.
+        /// Ethernet Revert button. Follows the same pattern as Ethernet but with a separate script
+        /// and caption.
         /// </summary>
         private void EthernetRevert(object sender, System.Windows.RoutedEventArgs e)
         {

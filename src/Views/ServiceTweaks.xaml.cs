@@ -612,8 +612,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                // This button runs the task script but reuses a handler named for the store, and
-                // that handler's dialog title says "MS Store Services" while its body says tasks.
+                // This button runs the task script through a handler named for the store.
                 process.Exited += DisableStoreProcess_Exited1;
 
 
@@ -622,9 +621,7 @@ namespace StandardUtilityFinal.Views
             }
             catch (Exception)
             {
-                // The dialog title here differs from the button's "Disable Tasks" label; keep it
-                // in line with the handler below if either changes.
-                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "MS Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Warning);
 
             }
 
@@ -632,7 +629,7 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableStoreProcess_Exited1(object sender, EventArgs e)
         {
-            MessageBox.Show("Tasks Disabled Successfully", "MS Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            MessageBox.Show("Tasks Disabled Successfully", "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
 
         }
 
