@@ -42,6 +42,8 @@ namespace StandardUtilityFinal
             // read the session it sets up; on failure the process exits at once rather than
             // leaving a window that can never authenticate.
             KeyAuthApp.init();
+            // A version mismatch comes back from init with success false, so the update is
+            // offered before the check below exits.
             AutoUpdateKeyAuth();
             if (!KeyAuthApp.response.success)
             {
