@@ -25,7 +25,8 @@ public class BuildOutputTests
     {
         var paths = StartedPaths().Distinct().ToList();
         Assert.True(paths.Count > 100, $"only {paths.Count} paths found in the handlers");
-        var missing = paths.Where(p => !File.Exists(Path.Combine(Dir("OutputDir"), p)) && !Directory.Exists(Path.Combine(Dir("OutputDir"), p)));
+        var output = Dir("OutputDir");
+        var missing = paths.Where(p => !File.Exists(Path.Combine(output, p)) && !Directory.Exists(Path.Combine(output, p)));
         Assert.Empty(missing);
     }
 
