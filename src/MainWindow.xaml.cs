@@ -115,8 +115,8 @@ namespace StandardUtilityFinal
 
         /// <summary>
         /// Success depends on the batch file being present at Batch\gg.bat under the base
-        /// directory. The catch only covers a failure to start the process, not a failure inside
-        /// the script.
+        /// directory. The catch only covers a failure to start the process; a failure inside the
+        /// script shows up as its exit code.
         /// </summary>
         private void RestorePointClick(object sender, RoutedEventArgs e)
         {
@@ -128,8 +128,8 @@ namespace StandardUtilityFinal
                 restorepointprocess.StartInfo.CreateNoWindow = true;
                 restorepointprocess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 restorepointprocess.EnableRaisingEvents = true;
-                // Exited is raised on a worker thread. The success message appears whenever the
-                // script exits, whatever its exit code.
+                // Exited is raised on a worker thread. The success message appears only when the
+                // script exits with code 0.
                 restorepointprocess.Exited += new EventHandler(RestorePointProcess_Exited);           
                 restorepointprocess.Start();
             }
@@ -141,7 +141,10 @@ namespace StandardUtilityFinal
 
         private void RestorePointProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Restore Point Created Successfully", "Restore Point", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Restore Point Created Successfully", "Restore Point", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Restore Point", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void CheckForUpdatesButton(object sender, RoutedEventArgs e)
@@ -151,7 +154,8 @@ namespace StandardUtilityFinal
                 string openupdater = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updater.exe");
                 // Any start failure, not only a missing updater.exe, shows the path-not-found
                 // message.
-                new Process { StartInfo = { FileName = openupdater } }.Start();
+                using (var updater = new Process { StartInfo = { FileName = openupdater } })
+                    updater.Start();
             }
             catch (Exception)
             {

@@ -47,12 +47,15 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Fires when the script exits, whatever its exit code, so this message appears even if the
-        /// script itself failed.
+        /// Fires when the script exits; a nonzero exit code shows a warning instead of the success
+        /// message.
         /// </summary>
         private void TempProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Temp Cleared Successfully", "Temp", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Temp Cleared Successfully", "Temp", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Temp", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
@@ -76,7 +79,10 @@ namespace StandardUtilityFinal.Views
 
         private void RecycleProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Recycle Bin Cleared Successfully", "Recycle Bin", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Recycle Bin Cleared Successfully", "Recycle Bin", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Recycle Bin", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void WUCacheButton(object sender, RoutedEventArgs e)
@@ -104,7 +110,10 @@ namespace StandardUtilityFinal.Views
 
         private void WUCacheProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Windows Update Cache Cleared Successfully", "Windows Update Cache", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Windows Update Cache Cleared Successfully", "Windows Update Cache", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Windows Update Cache", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void WindowsErrorReportingButton(object sender, RoutedEventArgs e)
@@ -118,6 +127,8 @@ namespace StandardUtilityFinal.Views
                 WindowsErrorProcess.StartInfo.FileName = source;
                 WindowsErrorProcess.StartInfo.Verb = "runas";
                 WindowsErrorProcess.Start();
+                // Nothing waits for its exit, so its process handle is released at once.
+                WindowsErrorProcess.Dispose();
             }
             catch (Exception)
             {
@@ -139,6 +150,7 @@ namespace StandardUtilityFinal.Views
                 CleanMgrProcess.StartInfo.Verb = "runas";
                 CleanMgrProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 CleanMgrProcess.Start();
+                CleanMgrProcess.Dispose();
             }
             catch (Exception)
             {
@@ -172,7 +184,10 @@ namespace StandardUtilityFinal.Views
 
         private void LogFileProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Log Files Cleared Successfully", "Log Files", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Log Files Cleared Successfully", "Log Files", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Log Files", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void Button_Click_2(object sender, RoutedEventArgs e)
@@ -198,12 +213,15 @@ namespace StandardUtilityFinal.Views
             }
         }
         /// <summary>
-        /// Raised on a thread-pool thread when the installer script exits, regardless of its exit
-        /// code.
+        /// Raised on a thread-pool thread when the installer script exits; only exit code 0 counts
+        /// as success.
         /// </summary>
         private void DirectXButton_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("DirectX Installed Successfully", "DirectX Installer", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("DirectX Installed Successfully", "DirectX Installer", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                MessageBox.Show(ScriptExit.Failed, "DirectX Installer", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -31,8 +33,8 @@ namespace StandardUtilityFinal.Views
         {
             // IsChecked is a bool?, so comparing with true treats both false and null
             // (indeterminate) as unticked. The prompt offers only OK, so closing it never stops
-            // the run. With no box ticked, the prompt is skipped and the method falls straight
-            // through to the completion message.
+            // the run. With no box ticked, the prompt is skipped, nothing is started and nothing
+            // is reported.
             if (BingWeatherCheckbox.IsChecked == true || GetHelpCheckbox.IsChecked == true
                                                       || GetStartedCheckbox.IsChecked == true ||
                                                       MessagingCheckbox.IsChecked == true
@@ -58,6 +60,8 @@ namespace StandardUtilityFinal.Views
 
             #region Uninstall
 
+            var runs = new List<Task<bool>>();
+
             // Each block below follows the same pattern: wait two seconds, build the script path,
             // and start it elevated and hidden. The checkbox is read again after each earlier
             // await. Because the UI stays responsive during the delays, ticking or unticking a box
@@ -74,8 +78,8 @@ namespace StandardUtilityFinal.Views
                 // The runas verb requires the shell to start the process. UseShellExecute defaults
                 // to true on .NET Framework, which makes this work. Setting it to false would make
                 // the verb have no effect. Runas brings up the Windows elevation prompt for each
-                // script. If the user declines that prompt, Start throws a Win32Exception, and no
-                // later block runs.
+                // script. If the user declines that prompt, Start throws a Win32Exception; Run
+                // counts that script as failed, and the later blocks still run.
                 var proc = new Process
                 {
                     StartInfo =
@@ -87,10 +91,10 @@ namespace StandardUtilityFinal.Views
                     EnableRaisingEvents = true
                 };
 
-                // Start returns as soon as the script is launched and does not wait for it to
+                // Run returns as soon as the script is launched and does not wait for it to
                 // finish. Scripts can therefore still be running, and can overlap, when the next
-                // one starts or when the completion message appears.
-                proc.Start();
+                // one starts; the completion message waits for all of them.
+                runs.Add(Run(proc));
             }
 
             if (GetHelpCheckbox.IsChecked == true)
@@ -108,7 +112,7 @@ namespace StandardUtilityFinal.Views
                     EnableRaisingEvents = true
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (GetStartedCheckbox.IsChecked == true)
@@ -128,7 +132,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MessagingCheckbox.IsChecked == true)
@@ -146,7 +150,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             // This block sits between Messaging and Solitaire, so the 3D Builder script runs
@@ -166,7 +170,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MicrosoftSolitaireCollectionCheckbox.IsChecked == true)
@@ -186,7 +190,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MicrosoftStickyNotesCheckbox.IsChecked == true)
@@ -204,7 +208,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MixedRealityPortalCheckbox.IsChecked == true)
@@ -223,7 +227,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MSPaintCheckbox.IsChecked == true)
@@ -241,7 +245,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (OneNoteCheckbox.IsChecked == true)
@@ -258,7 +262,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
 
@@ -278,7 +282,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (PeopleCheckbox.IsChecked == true)
@@ -296,7 +300,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (Print3DCheckbox.IsChecked == true)
@@ -314,7 +318,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (SkypeAppCheckbox.IsChecked == true)
@@ -332,7 +336,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsAlarmsCheckbox.IsChecked == true)
@@ -350,7 +354,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsCameraCheckbox.IsChecked == true)
@@ -370,7 +374,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (FeedbackHubCheckbox.IsChecked == true)
@@ -387,7 +391,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsMapsCheckbox.IsChecked == true)
@@ -404,7 +408,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsSoundRecorderCheckbox.IsChecked == true)
@@ -421,7 +425,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (YourPhoneCheckbox.IsChecked == true)
@@ -438,7 +442,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (ZuneMusicCheckbox.IsChecked == true)
@@ -456,7 +460,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
 
@@ -477,12 +481,17 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
-            // This message is shown once every ticked script has been started, not after the
-            // scripts have finished. It also appears when nothing was ticked.
-            MessageBox.Show("Uninstallation Completed", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            // This message is shown once every started script has finished, and only when each
+            // of them started and exited with code 0. Nothing is shown when nothing was ticked.
+            if (runs.Count == 0)
+                return;
+            if ((await Task.WhenAll(runs)).All(succeeded => succeeded))
+                MessageBox.Show("Uninstallation Completed", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show("Some Apps Could Not Be Uninstalled. Please Try Again or Contact Administrator", "", MessageBoxButton.OK, MessageBoxImage.Warning);
 
             #endregion
         }
@@ -528,6 +537,8 @@ namespace StandardUtilityFinal.Views
 
             #region Reinstall
 
+            var runs = new List<Task<bool>>();
+
             // As on the uninstall side, the box is re-read after each earlier delay. Each launch
             // is preceded by a two-second wait.
             if (BingWeatherCheckboxRevert.IsChecked == true)
@@ -537,8 +548,8 @@ namespace StandardUtilityFinal.Views
                 // Both files must exist in the Batch folder under matching names.
                 var filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "BingWeatherRevert.bat");
                 // The runas verb relies on the shell-execute default to raise the elevation
-                // prompt. Declining the prompt makes Start throw, and the remaining scripts are
-                // not started.
+                // prompt. Declining the prompt makes Start throw; Run counts that script as
+                // failed, and the remaining scripts are still started.
                 var proc = new Process
                 {
                     StartInfo =
@@ -550,9 +561,9 @@ namespace StandardUtilityFinal.Views
                     EnableRaisingEvents = true
                 };
 
-                // Start does not wait for the script, so reinstall scripts may still be running
+                // Run does not wait for the script, so reinstall scripts may still be running
                 // when later ones start.
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (GetHelpCheckboxRevert.IsChecked == true)
@@ -570,7 +581,7 @@ namespace StandardUtilityFinal.Views
                     EnableRaisingEvents = true
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (GetStartedCheckboxRevert.IsChecked == true)
@@ -589,7 +600,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MessagingCheckboxRevert.IsChecked == true)
@@ -607,7 +618,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (Builder3dCheckboxRevert.IsChecked == true)
@@ -628,7 +639,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MicrosoftSolitaireCollectionCheckboxRevert.IsChecked == true)
@@ -648,7 +659,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MicrosoftStickyNotesCheckboxRevert.IsChecked == true)
@@ -666,7 +677,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MixedRealityPortalCheckboxRevert.IsChecked == true)
@@ -684,7 +695,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (MSPaintCheckboxRevert.IsChecked == true)
@@ -701,7 +712,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (OneNoteCheckboxRevert.IsChecked == true)
@@ -718,7 +729,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (OneConnectCheckboxRevert.IsChecked == true)
@@ -736,7 +747,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (PeopleCheckboxRevert.IsChecked == true)
@@ -754,7 +765,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (Print3DCheckboxRevert.IsChecked == true)
@@ -772,7 +783,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (SkypeAppCheckboxRevert.IsChecked == true)
@@ -790,7 +801,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsAlarmsCheckboxRevert.IsChecked == true)
@@ -808,7 +819,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsCameraCheckboxRevert.IsChecked == true)
@@ -827,7 +838,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (FeedbackHubCheckboxRevert.IsChecked == true)
@@ -844,7 +855,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsMapsCheckboxRevert.IsChecked == true)
@@ -861,7 +872,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (WindowsSoundRecorderCheckboxRevert.IsChecked == true)
@@ -879,7 +890,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (YourPhoneCheckboxRevert.IsChecked == true)
@@ -896,7 +907,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
             if (ZuneMusicCheckboxRevert.IsChecked == true)
@@ -913,7 +924,7 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
 
@@ -932,16 +943,40 @@ namespace StandardUtilityFinal.Views
                     }
                 };
 
-                proc.Start();
+                runs.Add(Run(proc));
             }
 
-            // This message appears after the last launch, whether or not the scripts have finished
-            // or any box was ticked.
-            MessageBox.Show("Installation Completed", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            // This message appears once the started scripts have finished, and only when each of
+            // them started and exited with code 0. Nothing is shown when no box was ticked.
+            if (runs.Count == 0)
+                return;
+            if ((await Task.WhenAll(runs)).All(succeeded => succeeded))
+                MessageBox.Show("Installation Completed", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show("Some Apps Could Not Be Installed. Please Try Again or Contact Administrator", "", MessageBoxButton.OK, MessageBoxImage.Warning);
 
             #endregion
         }
 
         #endregion
+
+        /// <summary>
+        /// Starts one script and completes, once it has ended, with whether it exited with code 0.
+        /// A declined elevation prompt or a missing file makes Start throw; the script then counts
+        /// as failed instead of ending the handler.
+        /// </summary>
+        private static async Task<bool> Run(Process proc)
+        {
+            try
+            {
+                proc.Start();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            await Task.Run(() => proc.WaitForExit());
+            return ScriptExit.Succeeded(proc);
+        }
     }
 }

@@ -45,7 +45,10 @@ namespace StandardUtilityFinal.Views
 
         private void NVProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Latency Tolerance Set Successfully", "Nvidia Latency Tolerance", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Latency Tolerance Set Successfully", "Nvidia Latency Tolerance", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Nvidia Latency Tolerance", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
 
@@ -67,6 +70,8 @@ namespace StandardUtilityFinal.Views
                 // own window anyway.
                 batcher.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 batcher.Start();
+                // Nothing waits for its exit, so its process handle is released at once.
+                batcher.Dispose();
             }
             catch (Exception)
             {
@@ -90,6 +95,7 @@ namespace StandardUtilityFinal.Views
                 batcher.StartInfo.Verb = "runas";
                 batcher.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 batcher.Start();
+                batcher.Dispose();
                 // This message is shown right after Start returns, while the script is still
                 // running, not when it finishes.
                 MessageBox.Show("Please wait, this may take a few seconds depending on your internet connection");
@@ -127,7 +133,10 @@ namespace StandardUtilityFinal.Views
 
         private void NVTelemProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Nvidia Telemetry Disabled Successfully", "Nvidia Telemetry Disabled", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Nvidia Telemetry Disabled Successfully", "Nvidia Telemetry Disabled", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Nvidia Telemetry Disabled", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         /// <summary>
@@ -154,7 +163,10 @@ namespace StandardUtilityFinal.Views
 
         private void HiddenRegistryProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Hidden Registry Settings Optimized Successfully", "Hidden Registry", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Hidden Registry Settings Optimized Successfully", "Hidden Registry", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Hidden Registry", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         /// <summary>
@@ -182,7 +194,10 @@ namespace StandardUtilityFinal.Views
 
         private void TimerCoalescingProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Timer Coalesing Disabled Successfully", "Timer Coalescing", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Timer Coalesing Disabled Successfully", "Timer Coalescing", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Timer Coalescing", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         /// <summary>
@@ -209,7 +224,10 @@ namespace StandardUtilityFinal.Views
 
         private void PreemptionProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Preemptions Disabled Successfully", "Preemptions", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Preemptions Disabled Successfully", "Preemptions", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Preemptions", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //HDCP PStates
@@ -226,7 +244,7 @@ namespace StandardUtilityFinal.Views
                 batcher.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 batcher.EnableRaisingEvents = true;
                 batcher.Exited += new EventHandler(HDCPProcess_Exited);
-                // As with the other handlers, the success message below appears on any exit code.
+                // As with the other handlers, the success message below needs exit code 0.
                 batcher.Start();
             }
             catch (Exception)
@@ -237,7 +255,10 @@ namespace StandardUtilityFinal.Views
 
         private void HDCPProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("HDCP and P states Disabled Successfully", "HDCP and P states", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("HDCP and P states Disabled Successfully", "HDCP and P states", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "HDCP and P states", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
     }
 }

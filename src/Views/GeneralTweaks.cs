@@ -54,12 +54,14 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Success is reported on any exit; the exit code is not read, so a script that fails still
-        /// shows this message.
+        /// Success is reported only for exit code 0; a script that fails shows a warning instead.
         /// </summary>
         private void PriorityProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Priorities Set Successfully", "Setting Priority", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Priorities Set Successfully", "Setting Priority", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Setting Priority", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //USB Button
@@ -87,7 +89,10 @@ namespace StandardUtilityFinal.Views
 
         private void USBButtonProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("USB Tweaked Successfully", "USB Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("USB Tweaked Successfully", "USB Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "USB Tweaks", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //REGISTRY OPT
@@ -115,7 +120,10 @@ namespace StandardUtilityFinal.Views
 
         private void RegProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Optimized Registry Successfully", "Optimized Registry", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Optimized Registry Successfully", "Optimized Registry", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Optimized Registry", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //FSE
@@ -140,7 +148,10 @@ namespace StandardUtilityFinal.Views
 
         private void FSEButtonProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Full Screen Environment Set Successfully", "FSE Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Full Screen Environment Set Successfully", "FSE Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "FSE Tweaks", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //Memory Tweaks Batch
@@ -166,7 +177,10 @@ namespace StandardUtilityFinal.Views
 
         private void MemoryButtonProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Memory Tweaked Successfully", "Memory Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Memory Tweaked Successfully", "Memory Tweaks", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Memory Tweaks", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //Mitigations
@@ -195,7 +209,10 @@ namespace StandardUtilityFinal.Views
 
         private void MitigationProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("Mitigations Disabled Successfully", "Mitigations", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Mitigations Disabled Successfully", "Mitigations", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Mitigations", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //BCD Metales
@@ -221,7 +238,10 @@ namespace StandardUtilityFinal.Views
 
         private void BCDProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("BCD Set Successfully", "BCD", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("BCD Set Successfully", "BCD", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "BCD", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         //BCD Revert
@@ -246,7 +266,10 @@ namespace StandardUtilityFinal.Views
 
         private void BCDRevertProcess_Exited(object sender, EventArgs e)
         {
-            System.Windows.MessageBox.Show("BCD Tweaks Reverted Successfully", "BCD Revert", MessageBoxButton.OK, MessageBoxImage.Information);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("BCD Tweaks Reverted Successfully", "BCD Revert", MessageBoxButton.OK, MessageBoxImage.Information);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "BCD Revert", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
     }
 }

@@ -50,12 +50,15 @@ namespace StandardUtilityFinal.Views
             }
         }
         /// <summary>
-        /// Runs on a thread-pool thread when the script ends, whatever its exit code. "Success"
-        /// therefore means only that the script finished.
+        /// Runs on a thread-pool thread when the script ends. "Success" is shown only for exit
+        /// code 0.
         /// </summary>
         private void DisableUnecessaryProcess_Exited1(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("MDQS Set Successfully", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("MDQS Set Successfully", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -83,7 +86,10 @@ namespace StandardUtilityFinal.Views
         }
         private void CSRSSProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("CSRSS Set To Real-Time Successfully", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("CSRSS Set To Real-Time Successfully", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -117,7 +123,10 @@ namespace StandardUtilityFinal.Views
         /// </summary>
         private void StickyProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Sticky Keys Disabled Successfully", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Sticky Keys Disabled Successfully", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -147,7 +156,10 @@ namespace StandardUtilityFinal.Views
 
         private void MouseAccelProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Mouse Acceleration Disabled Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Mouse Acceleration Disabled Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -175,11 +187,14 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Fires for any exit code, like the other Exited handlers on this page.
+        /// Reads the exit code, like the other Exited handlers on this page.
         /// </summary>
         private void KeyboardProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -207,7 +222,10 @@ namespace StandardUtilityFinal.Views
         }
         private void MouseTweakProcess_Exited1(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Mouse Tweaked Successfully", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Mouse Tweaked Successfully", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
     }

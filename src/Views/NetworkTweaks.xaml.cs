@@ -47,11 +47,14 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Reached on a background thread once the script ends, regardless of its exit code.
+        /// Reached on a background thread once the script ends; only exit code 0 counts as success.
         /// </summary>
         private void EthernetProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Ethernet Adapter Tweaked Successfully", "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Ethernet Adapter Tweaked Successfully", "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -80,7 +83,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EthernetRevertProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Ethernet Settings Reverted Successfully", "Ethernet Revert", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Ethernet Settings Reverted Successfully", "Ethernet Revert", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Ethernet Revert", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
         }
 
         /// <summary>
@@ -112,7 +118,10 @@ namespace StandardUtilityFinal.Views
         }
         private void NICProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("NIC Enabled Successfully", "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("NIC Enabled Successfully", "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -142,7 +151,10 @@ namespace StandardUtilityFinal.Views
 
         private void NagleProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Nagle's Algorithm Disabled Successfully", "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Nagle's Algorithm Disabled Successfully", "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -174,7 +186,10 @@ namespace StandardUtilityFinal.Views
 
         private void NPProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Network Adapter Power Management Disabled Successfully", "Network Adapter Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Network Adapter Power Management Disabled Successfully", "Network Adapter Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Adapter Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -206,7 +221,10 @@ namespace StandardUtilityFinal.Views
 
         private void NTProcess_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Network Throttling Disabled Successfully", "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Network Throttling Disabled Successfully", "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -236,7 +254,10 @@ namespace StandardUtilityFinal.Views
 
         private void NTProcess_Exited1(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Network Limiting Disabled Successfully", "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Network Limiting Disabled Successfully", "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 

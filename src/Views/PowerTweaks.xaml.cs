@@ -43,12 +43,14 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Fires once the script ends, whatever its exit code, so the message does not confirm that
-        /// the change took effect.
+        /// Fires once the script ends; only exit code 0 shows the success message.
         /// </summary>
         private void Process1_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Power Plan Set Successfully", "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Power Plan Set Successfully", "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -77,7 +79,10 @@ namespace StandardUtilityFinal.Views
 
         private void Process2_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Power Throttling Disabled Successfully", "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Power Throttling Disabled Successfully", "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -106,7 +111,10 @@ namespace StandardUtilityFinal.Views
         }
         private void Process2_Exited1(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Hibernation Disabled Successfully", "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Hibernation Disabled Successfully", "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -136,7 +144,10 @@ namespace StandardUtilityFinal.Views
 
         private void Process3_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Coalescing Timer Interval Disabled Successfully", "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Coalescing Timer Interval Disabled Successfully", "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -164,7 +175,10 @@ namespace StandardUtilityFinal.Views
         }
         private void Process4_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Energy Estimation Disabled Successfully", "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Energy Estimation Disabled Successfully", "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -205,7 +219,10 @@ namespace StandardUtilityFinal.Views
         /// </summary>
         private void Process5_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("HIPM & DIP Disabled Successfully", "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("HIPM & DIP Disabled Successfully", "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -233,7 +250,10 @@ namespace StandardUtilityFinal.Views
         }
         private void Process6_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("Idle Power Management Disabled Successfully", "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("Idle Power Management Disabled Successfully", "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
 
@@ -263,11 +283,14 @@ namespace StandardUtilityFinal.Views
 
         
         /// <summary>
-        /// Fires for any exit code, so a failing script still produces the success text.
+        /// Fires for any exit code; a failing script produces the warning, not the success text.
         /// </summary>
         private void Process7_Exited(object sender, System.EventArgs e)
         {
-            System.Windows.MessageBox.Show("USB Power Saving Features Disabled Successfully", "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                System.Windows.MessageBox.Show("USB Power Saving Features Disabled Successfully", "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+            else
+                System.Windows.MessageBox.Show(ScriptExit.Failed, "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
             return;
         }
     }

@@ -64,9 +64,12 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableWifiProcess_Exited(object sender, EventArgs e)
         {
-            // This fires whenever the script process ends, whatever its exit code, so it reports
-            // success even if the script failed partway.
-            MessageBox.Show("Wifi Services Disabled Successfully", "Disable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            // This fires whenever the script process ends; only exit code 0 is reported as
+            // success.
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Wifi Services Disabled Successfully", "Disable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableBTButton(object sender, RoutedEventArgs e)
@@ -105,7 +108,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableBTProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Bluetooth Services Disabled Successfully", "Disable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Bluetooth Services Disabled Successfully", "Disable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableRemoteButton(object sender, RoutedEventArgs e)
@@ -142,7 +148,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableRemoteProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Remote Services Disabled Successfully", "Disable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Remote Services Disabled Successfully", "Disable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Remote Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableXboxButton(object sender, RoutedEventArgs e)
@@ -179,7 +188,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableXboxProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Xbox Services Disabled Successfully", "Disable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Xbox Services Disabled Successfully", "Disable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableWifiButton(object sender, RoutedEventArgs e)
@@ -219,7 +231,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableWifiProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Wifi Services Enabled Successfully", "Enable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Wifi Services Enabled Successfully", "Enable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Wifi Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableBTButton(object sender, RoutedEventArgs e)
@@ -259,7 +274,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableBTProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Bluetooth Services Enabled Successfully", "Enable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Bluetooth Services Enabled Successfully", "Enable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Bluetooth Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableRemoteButton(object sender, RoutedEventArgs e)
@@ -295,7 +313,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableRemoteProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Remote Services Enabled Successfully", "Enable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Remote Services Enabled Successfully", "Enable Remote Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Remote Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableXboxButton(object sender, RoutedEventArgs e)
@@ -331,7 +352,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableXboxProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Xbox Services Enabled Successfully", "Enable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Xbox Services Enabled Successfully", "Enable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Xbox Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnablePrinterButton(object sender, RoutedEventArgs e)
@@ -367,7 +391,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnablePrintProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Print Services Enabled Successfully", "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Print Services Enabled Successfully", "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableUnecessaryButton(object sender, RoutedEventArgs e)
@@ -405,7 +432,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableUnecessaryProcess_Exited1(object sender, EventArgs e)
         {
-            MessageBox.Show("Unecessary Services Enabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Unecessary Services Enabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableStoreButton(object sender, RoutedEventArgs e)
@@ -443,12 +473,18 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableStoreProcess_Exited1(object sender, EventArgs e)
         {
-            MessageBox.Show("Store Services Enabled Successfully", "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Store Services Enabled Successfully", "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableStoreProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Unecessary Services Disabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Unecessary Services Disabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableTaskButton(object sender, RoutedEventArgs e)
@@ -484,7 +520,10 @@ namespace StandardUtilityFinal.Views
         }
         private void EnableTaskProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Tasks Enabled Successfully", "Enable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Tasks Enabled Successfully", "Enable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Enable Tasks", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisablePrinterButton(object sender, RoutedEventArgs e)
@@ -520,7 +559,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisablePrintProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Print Services Disabled Successfully", "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Print Services Disabled Successfully", "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableUnecessaryButton(object sender, RoutedEventArgs e)
@@ -556,7 +598,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableUnecessaryProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Unecessary Services Disabled Successfully", "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Unecessary Services Disabled Successfully", "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableStoreButton(object sender, RoutedEventArgs e)
@@ -592,7 +637,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableStoreProcess_Exited(object sender, EventArgs e)
         {
-            MessageBox.Show("Store Services Disabled Successfully", "Disable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Store Services Disabled Successfully", "Disable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void DisableTaskButton(object sender, RoutedEventArgs e)
@@ -629,7 +677,10 @@ namespace StandardUtilityFinal.Views
         }
         private void DisableStoreProcess_Exited1(object sender, EventArgs e)
         {
-            MessageBox.Show("Tasks Disabled Successfully", "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            if (ScriptExit.Succeeded(sender))
+                MessageBox.Show("Tasks Disabled Successfully", "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            else
+                MessageBox.Show(ScriptExit.Failed, "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
 
