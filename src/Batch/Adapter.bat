@@ -1,2 +1,2 @@
 @echo off
-powershell -NoProfile -Command "$n = (Get-NetAdapter -Physical).Name; foreach ($p in 'Interrupt Moderation', 'Flow Control', 'Energy Efficient Ethernet') { Set-NetAdapterAdvancedProperty -Name $n -DisplayName $p -DisplayValue 'Disabled' -ErrorAction SilentlyContinue }"
+powershell -NoProfile -Command "Get-NetAdapter -Physical | Get-NetAdapterAdvancedProperty | Where-Object { $_.DisplayName -in 'Interrupt Moderation', 'Flow Control', 'Energy Efficient Ethernet' } | Set-NetAdapterAdvancedProperty -DisplayValue 'Disabled'"

@@ -1,5 +1,5 @@
 @echo off
-sc config Spooler start= disabled
 sc stop Spooler
-sc config PrintNotify start= disabled
+sc config Spooler start= disabled
 sc stop PrintNotify
+sc config PrintNotify start= disabled

@@ -1,9 +1,9 @@
 @echo off
-sc config XblAuthManager start= disabled
 sc stop XblAuthManager
-sc config XblGameSave start= disabled
+sc config XblAuthManager start= disabled
 sc stop XblGameSave
-sc config XboxGipSvc start= disabled
+sc config XblGameSave start= disabled
 sc stop XboxGipSvc
-sc config XboxNetApiSvc start= disabled
+sc config XboxGipSvc start= disabled
 sc stop XboxNetApiSvc
+sc config XboxNetApiSvc start= disabled

@@ -1,5 +1,5 @@
 @echo off
-sc config WlanSvc start= disabled
 sc stop WlanSvc
-sc config wcncsvc start= disabled
+sc config WlanSvc start= disabled
 sc stop wcncsvc
+sc config wcncsvc start= disabled

@@ -1,4 +1,4 @@
 @echo off
-reg add "HKLM\SOFTWARE\NVIDIA Corporation\NvControlPanel2\Client" /v OptInOrOutPreference /t REG_DWORD /d 0 /f
-sc config NvTelemetryContainer start= disabled
 sc stop NvTelemetryContainer
+sc config NvTelemetryContainer start= disabled
+reg add "HKLM\SOFTWARE\NVIDIA Corporation\NvControlPanel2\Client" /v OptInOrOutPreference /t REG_DWORD /d 0 /f

@@ -1,7 +1,7 @@
 @echo off
-sc config bthserv start= disabled
 sc stop bthserv
-sc config BTAGService start= disabled
+sc config bthserv start= disabled
 sc stop BTAGService
-sc config BthAvctpSvc start= disabled
+sc config BTAGService start= disabled
 sc stop BthAvctpSvc
+sc config BthAvctpSvc start= disabled

@@ -1,9 +1,9 @@
 @echo off
-sc config InstallService start= disabled
 sc stop InstallService
-sc config LicenseManager start= disabled
+sc config InstallService start= disabled
 sc stop LicenseManager
-sc config WalletService start= disabled
+sc config LicenseManager start= disabled
 sc stop WalletService
-sc config PushToInstall start= disabled
+sc config WalletService start= disabled
 sc stop PushToInstall
+sc config PushToInstall start= disabled

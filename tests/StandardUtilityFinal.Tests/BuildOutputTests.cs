@@ -31,7 +31,8 @@ public class BuildOutputTests
     }
 
     // The scripts run in a hidden window, so one that stops for input hangs out of sight, and
-    // cmd.exe reads them as CRLF text in the console's code page.
+    // cmd.exe reads them as CRLF text in the console's code page. The handlers report a script's
+    // exit code, its last command's, so none may end on sc stop, which fails on a stopped service.
     [Fact]
     public void EveryShippedScriptIsPlainCrlfAsciiThatChangesSomethingWithoutWaiting()
     {
@@ -47,6 +48,7 @@ public class BuildOutputTests
             Assert.Equal("@echo off", lines[0]);
             Assert.Contains(lines.Skip(1), l => !Regex.IsMatch(l, @"^(echo|rem)\b", RegexOptions.IgnoreCase));
             Assert.DoesNotContain(lines, l => Regex.IsMatch(l, @"\b(pause|set /p|choice)\b", RegexOptions.IgnoreCase));
+            Assert.False(lines[^1].StartsWith("sc stop "), $"{script} ends on sc stop");
         }
     }
 }
