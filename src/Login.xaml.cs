@@ -121,7 +121,7 @@ namespace StandardUtilityFinal
             }
         }
 
-        private void MinimizeButtonClikc(object sender, RoutedEventArgs e)
+        private void MinimizeButtonClick(object sender, RoutedEventArgs e)
         {
             this.WindowState = WindowState.Minimized;
         }

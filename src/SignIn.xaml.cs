@@ -39,7 +39,7 @@ namespace StandardUtilityFinal
         {
         }
 
-        private void MinimizeButtonClikc(object sender, RoutedEventArgs e)
+        private void MinimizeButtonClick(object sender, RoutedEventArgs e)
         {
             this.WindowState = WindowState.Minimized;
            
@@ -110,7 +110,7 @@ namespace StandardUtilityFinal
             this.Close();
         }
 
-        private void TextBox_LostFocus(object sender, RoutedEventArgs e)
+        private void UsernameSignUpInput_LostFocus(object sender, RoutedEventArgs e)
         {
             if (String.IsNullOrEmpty(UsernameSignUpInput.Text))
             {
@@ -119,7 +119,7 @@ namespace StandardUtilityFinal
             }
         }
 
-        private void TextBox_GotFocus(object sender, RoutedEventArgs e)
+        private void UsernameWatermarkTxt_GotFocus(object sender, RoutedEventArgs e)
         {
             UsernameWatermarkTxt.Visibility = Visibility.Hidden;
             UsernameSignUpInput.Visibility = Visibility.Visible;
