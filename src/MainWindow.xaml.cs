@@ -24,8 +24,8 @@ namespace StandardUtilityFinal
         /// </summary>
         private void MainWindowLoaded(object sender, RoutedEventArgs e)
         {
-            string _scheme = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch");
-            File.SetAttributes(_scheme, FileAttributes.Hidden);
+            string _batchpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch");
+            File.SetAttributes(_batchpath, FileAttributes.Hidden);
             
         }
 
