@@ -96,7 +96,7 @@ namespace StandardUtilityFinal.Views
         }
 
         //REGISTRY OPT
-        private void RegsitryOptButton(object sender, RoutedEventArgs e)
+        private void RegistryOptButton(object sender, RoutedEventArgs e)
         {
             // This script is also run by the Timer Coalescing button on the GPU panel.
             string batPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Batch", "ducha.bat");
