@@ -229,7 +229,7 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Network limiting button. Its completion handler NTProcess_Exited1 is separate from the
+        /// Network limiting button. Its completion handler NLProcess_Exited is separate from the
         /// throttling handler NTProcess_Exited.
         /// </summary>
         private void NetworkLimitingButton(object sender, System.Windows.RoutedEventArgs e)
@@ -242,7 +242,7 @@ namespace StandardUtilityFinal.Views
                 NetworkLimit.StartInfo.CreateNoWindow = true;
                 NetworkLimit.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 NetworkLimit.EnableRaisingEvents = true;
-                NetworkLimit.Exited += NTProcess_Exited1;
+                NetworkLimit.Exited += NLProcess_Exited;
                 NetworkLimit.Start();
             }
             catch (System.Exception)
@@ -252,7 +252,7 @@ namespace StandardUtilityFinal.Views
             }
         }
 
-        private void NTProcess_Exited1(object sender, System.EventArgs e)
+        private void NLProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Network Limiting Disabled Successfully", "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
