@@ -31,7 +31,7 @@ namespace StandardUtilityFinal.Views
                 Power.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 // Exited is only raised when this is true, and it has to be set before Start.
                 Power.EnableRaisingEvents = true;
-                Power.Exited += Process1_Exited;
+                Power.Exited += PowerPlanProcess_Exited;
                 Power.Start();
             }
             catch (System.Exception)
@@ -45,7 +45,7 @@ namespace StandardUtilityFinal.Views
         /// <summary>
         /// Fires once the script ends; only exit code 0 shows the success message.
         /// </summary>
-        private void Process1_Exited(object sender, System.EventArgs e)
+        private void PowerPlanProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Power Plan Set Successfully", "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -67,7 +67,7 @@ namespace StandardUtilityFinal.Views
                 Processor.StartInfo.CreateNoWindow = true;
                 Processor.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 Processor.EnableRaisingEvents = true;
-                Processor.Exited += Process2_Exited;
+                Processor.Exited += PowerThrottlingProcess_Exited;
                 Processor.Start();
             }
             catch (System.Exception)
@@ -77,7 +77,7 @@ namespace StandardUtilityFinal.Views
             }
         }
 
-        private void Process2_Exited(object sender, System.EventArgs e)
+        private void PowerThrottlingProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Power Throttling Disabled Successfully", "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -87,21 +87,21 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Hibernation button. Its handler is named Process2_Exited1, which is distinct from
-        /// Process2_Exited used by the throttling button.
+        /// Hibernation button. The script runs hidden, and HibernationProcess_Exited reports when
+        /// it ends.
         /// </summary>
         private void Button_Click_2(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "harina.bat");
-            var Tweaks = new System.Diagnostics.Process();
+            var Hibernation = new System.Diagnostics.Process();
             try
             {
-                Tweaks.StartInfo.FileName = BatchTask;
-                Tweaks.StartInfo.CreateNoWindow = true;
-                Tweaks.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Tweaks.EnableRaisingEvents = true;
-                Tweaks.Exited += Process2_Exited1;
-                Tweaks.Start();
+                Hibernation.StartInfo.FileName = BatchTask;
+                Hibernation.StartInfo.CreateNoWindow = true;
+                Hibernation.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Hibernation.EnableRaisingEvents = true;
+                Hibernation.Exited += HibernationProcess_Exited;
+                Hibernation.Start();
             }
             catch (System.Exception)
             {
@@ -109,7 +109,7 @@ namespace StandardUtilityFinal.Views
                 return;
             }
         }
-        private void Process2_Exited1(object sender, System.EventArgs e)
+        private void HibernationProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Hibernation Disabled Successfully", "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -119,8 +119,8 @@ namespace StandardUtilityFinal.Views
         }
 
         /// <summary>
-        /// Coalescing timer button. The script runs hidden, and Process3_Exited reports when it
-        /// ends.
+        /// Coalescing timer button. The script runs hidden, and CoalescingProcess_Exited reports
+        /// when it ends.
         /// </summary>
         private void Button_Click_3(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -132,7 +132,7 @@ namespace StandardUtilityFinal.Views
                 Coalescing.StartInfo.CreateNoWindow = true;
                 Coalescing.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 Coalescing.EnableRaisingEvents = true;
-                Coalescing.Exited += Process3_Exited;
+                Coalescing.Exited += CoalescingProcess_Exited;
                 Coalescing.Start();
             }
             catch (System.Exception)
@@ -142,7 +142,7 @@ namespace StandardUtilityFinal.Views
             }
         }
 
-        private void Process3_Exited(object sender, System.EventArgs e)
+        private void CoalescingProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Coalescing Timer Interval Disabled Successfully", "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -164,7 +164,7 @@ namespace StandardUtilityFinal.Views
                 Energy.StartInfo.CreateNoWindow = true;
                 Energy.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 Energy.EnableRaisingEvents = true;
-                Energy.Exited += Process4_Exited;
+                Energy.Exited += EnergyProcess_Exited;
                 Energy.Start();
             }
             catch (System.Exception)
@@ -173,7 +173,7 @@ namespace StandardUtilityFinal.Views
                 return;
             }
         }
-        private void Process4_Exited(object sender, System.EventArgs e)
+        private void EnergyProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Energy Estimation Disabled Successfully", "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -189,15 +189,15 @@ namespace StandardUtilityFinal.Views
         private void Button_Click_5(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "traje.bat");
-            var Gpu = new System.Diagnostics.Process();
+            var Hipm = new System.Diagnostics.Process();
             try
             {
-                Gpu.StartInfo.FileName = BatchTask;
-                Gpu.StartInfo.CreateNoWindow = true;
-                Gpu.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Gpu.EnableRaisingEvents = true;
-                Gpu.Exited += Process5_Exited;
-                Gpu.Start();
+                Hipm.StartInfo.FileName = BatchTask;
+                Hipm.StartInfo.CreateNoWindow = true;
+                Hipm.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                Hipm.EnableRaisingEvents = true;
+                Hipm.Exited += HIPMProcess_Exited;
+                Hipm.Start();
                 // This modal box blocks the UI thread only, not the script. If the script finishes
                 // first, the completion box from the background thread can appear while this
                 // notice is still open.
@@ -217,7 +217,7 @@ namespace StandardUtilityFinal.Views
         /// Runs on a background thread after the script exits, independently of whether the wait
         /// notice was dismissed.
         /// </summary>
-        private void Process5_Exited(object sender, System.EventArgs e)
+        private void HIPMProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("HIPM & DIP Disabled Successfully", "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -239,7 +239,7 @@ namespace StandardUtilityFinal.Views
                 PowerSettings.StartInfo.CreateNoWindow = true;
                 PowerSettings.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 PowerSettings.EnableRaisingEvents = true;
-                PowerSettings.Exited += Process6_Exited;
+                PowerSettings.Exited += IdleProcess_Exited;
                 PowerSettings.Start();
             }
             catch (System.Exception)
@@ -248,7 +248,7 @@ namespace StandardUtilityFinal.Views
                 return;
             }
         }
-        private void Process6_Exited(object sender, System.EventArgs e)
+        private void IdleProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Idle Power Management Disabled Successfully", "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -271,7 +271,7 @@ namespace StandardUtilityFinal.Views
                 UsbTweaks.StartInfo.CreateNoWindow = true;
                 UsbTweaks.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 UsbTweaks.EnableRaisingEvents = true;
-                UsbTweaks.Exited += Process7_Exited;
+                UsbTweaks.Exited += USBProcess_Exited;
                 UsbTweaks.Start();
             }
             catch (System.Exception)
@@ -285,7 +285,7 @@ namespace StandardUtilityFinal.Views
         /// <summary>
         /// Fires for any exit code; a failing script produces the warning, not the success text.
         /// </summary>
-        private void Process7_Exited(object sender, System.EventArgs e)
+        private void USBProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("USB Power Saving Features Disabled Successfully", "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
