@@ -15,31 +15,31 @@ namespace StandardUtilityFinal.Views
         }
         /// <summary>
         /// Runs the MDQS script elevated and hidden. The result is reported later by
-        /// DisableUnecessaryProcess_Exited1, not by this method.
+        /// MDQSProcess_Exited, not by this method.
         /// </summary>
         private void MDQS(object sender, System.Windows.RoutedEventArgs e)
         {
             // The path is resolved against the application base directory, not the working
             // directory, so a shortcut started from elsewhere still finds the Batch folder.
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "tué.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var MDQSProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
+                MDQSProcess.StartInfo.FileName = BatchTask;
                 // The runas verb only takes effect through shell execute, which is the .NET
                 // Framework default for Process. It makes Windows show an elevation prompt before
                 // the script runs.
-                Unecessary.StartInfo.Verb = "runas";
+                MDQSProcess.StartInfo.Verb = "runas";
                 // Without this flag the Exited event is never raised, and no completion message
                 // would appear.
-                Unecessary.EnableRaisingEvents = true;
+                MDQSProcess.EnableRaisingEvents = true;
                 // The handler is attached before Start, so a script that ends almost at once still
                 // raises the event on this subscriber.
-                Unecessary.Exited += DisableUnecessaryProcess_Exited1;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                MDQSProcess.Exited += MDQSProcess_Exited;
+                MDQSProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 // Start returns as soon as the script launches. The click handler does not wait
                 // for the script, so the page stays responsive.
-                Unecessary.Start();
+                MDQSProcess.Start();
             }
             catch (System.Exception)
             {
@@ -53,7 +53,7 @@ namespace StandardUtilityFinal.Views
         /// Runs on a thread-pool thread when the script ends. "Success" is shown only for exit
         /// code 0.
         /// </summary>
-        private void DisableUnecessaryProcess_Exited1(object sender, System.EventArgs e)
+        private void MDQSProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("MDQS Set Successfully", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -68,15 +68,15 @@ namespace StandardUtilityFinal.Views
         private void CSRSS(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "savais.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var CSRSSProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
-                Unecessary.StartInfo.Verb = "runas";
-                Unecessary.EnableRaisingEvents = true;
-                Unecessary.Exited += CSRSSProcess_Exited;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Unecessary.Start();
+                CSRSSProcess.StartInfo.FileName = BatchTask;
+                CSRSSProcess.StartInfo.Verb = "runas";
+                CSRSSProcess.EnableRaisingEvents = true;
+                CSRSSProcess.Exited += CSRSSProcess_Exited;
+                CSRSSProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                CSRSSProcess.Start();
             }
             catch (System.Exception)
             {
@@ -100,15 +100,15 @@ namespace StandardUtilityFinal.Views
         private void Button_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "peau.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var StickyProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
-                Unecessary.StartInfo.Verb = "runas";
-                Unecessary.EnableRaisingEvents = true;
-                Unecessary.Exited += StickyProcess_Exited;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Unecessary.Start();
+                StickyProcess.StartInfo.FileName = BatchTask;
+                StickyProcess.StartInfo.Verb = "runas";
+                StickyProcess.EnableRaisingEvents = true;
+                StickyProcess.Exited += StickyProcess_Exited;
+                StickyProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                StickyProcess.Start();
             }
             catch (System.Exception)
             {
@@ -137,15 +137,15 @@ namespace StandardUtilityFinal.Views
         private void Button_Click_1(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "société.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var MouseAccelProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
-                Unecessary.StartInfo.Verb = "runas";
-                Unecessary.EnableRaisingEvents = true;
-                Unecessary.Exited += MouseAccelProcess_Exited;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Unecessary.Start();
+                MouseAccelProcess.StartInfo.FileName = BatchTask;
+                MouseAccelProcess.StartInfo.Verb = "runas";
+                MouseAccelProcess.EnableRaisingEvents = true;
+                MouseAccelProcess.Exited += MouseAccelProcess_Exited;
+                MouseAccelProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                MouseAccelProcess.Start();
             }
             catch (System.Exception)
             {
@@ -169,15 +169,15 @@ namespace StandardUtilityFinal.Views
         private void Button_Click_2(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "accepté.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var KeyboardProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
-                Unecessary.StartInfo.Verb = "runas";
-                Unecessary.EnableRaisingEvents = true;
-                Unecessary.Exited += KeyboardProcess_Exited;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Unecessary.Start();
+                KeyboardProcess.StartInfo.FileName = BatchTask;
+                KeyboardProcess.StartInfo.Verb = "runas";
+                KeyboardProcess.EnableRaisingEvents = true;
+                KeyboardProcess.Exited += KeyboardProcess_Exited;
+                KeyboardProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                KeyboardProcess.Start();
             }
             catch (System.Exception)
             {
@@ -204,15 +204,15 @@ namespace StandardUtilityFinal.Views
         private void Button_Click_3(object sender, System.Windows.RoutedEventArgs e)
         {
             var BatchTask = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Batch", "connard.bat");
-            var Unecessary = new System.Diagnostics.Process();
+            var MouseTweakProcess = new System.Diagnostics.Process();
             try
             {
-                Unecessary.StartInfo.FileName = BatchTask;
-                Unecessary.StartInfo.Verb = "runas";
-                Unecessary.EnableRaisingEvents = true;
-                Unecessary.Exited += MouseTweakProcess_Exited1;
-                Unecessary.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                Unecessary.Start();
+                MouseTweakProcess.StartInfo.FileName = BatchTask;
+                MouseTweakProcess.StartInfo.Verb = "runas";
+                MouseTweakProcess.EnableRaisingEvents = true;
+                MouseTweakProcess.Exited += MouseTweakProcess_Exited;
+                MouseTweakProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                MouseTweakProcess.Start();
             }
             catch (System.Exception)
             {
@@ -220,7 +220,7 @@ namespace StandardUtilityFinal.Views
                 return;
             }
         }
-        private void MouseTweakProcess_Exited1(object sender, System.EventArgs e)
+        private void MouseTweakProcess_Exited(object sender, System.EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 System.Windows.MessageBox.Show("Mouse Tweaked Successfully", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
