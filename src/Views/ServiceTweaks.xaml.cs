@@ -414,9 +414,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                // The handler with the "1" suffix is the one wired here; EnableStoreProcess_Exited
-                // further down is not subscribed by any handler shown.
-                process.Exited += EnableUnecessaryProcess_Exited1;
+                process.Exited += EnableUnecessaryProcess_Exited;
 
 
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -430,7 +428,7 @@ namespace StandardUtilityFinal.Views
 
 
         }
-        private void EnableUnecessaryProcess_Exited1(object sender, EventArgs e)
+        private void EnableUnecessaryProcess_Exited(object sender, EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 MessageBox.Show("Unecessary Services Enabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -455,9 +453,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                // This subscribes EnableStoreProcess_Exited1, whose text matches this button;
-                // EnableStoreProcess_Exited carries a different message.
-                process.Exited += EnableStoreProcess_Exited1;
+                process.Exited += EnableStoreProcess_Exited;
 
 
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -471,20 +467,12 @@ namespace StandardUtilityFinal.Views
 
 
         }
-        private void EnableStoreProcess_Exited1(object sender, EventArgs e)
+        private void EnableStoreProcess_Exited(object sender, EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 MessageBox.Show("Store Services Enabled Successfully", "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             else
                 MessageBox.Show(ScriptExit.Failed, "Enable Store Services", MessageBoxButton.OK, MessageBoxImage.Warning);
-
-        }
-        private void EnableStoreProcess_Exited(object sender, EventArgs e)
-        {
-            if (ScriptExit.Succeeded(sender))
-                MessageBox.Show("Unecessary Services Disabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-            else
-                MessageBox.Show(ScriptExit.Failed, "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
         private void EnableTaskButton(object sender, RoutedEventArgs e)
@@ -660,8 +648,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                // This button runs the task script through a handler named for the store.
-                process.Exited += DisableStoreProcess_Exited1;
+                process.Exited += DisableTaskProcess_Exited;
 
 
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -675,7 +662,7 @@ namespace StandardUtilityFinal.Views
 
 
         }
-        private void DisableStoreProcess_Exited1(object sender, EventArgs e)
+        private void DisableTaskProcess_Exited(object sender, EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 MessageBox.Show("Tasks Disabled Successfully", "Disable Tasks", MessageBoxButton.OK, MessageBoxImage.Asterisk);
