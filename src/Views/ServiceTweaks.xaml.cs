@@ -397,7 +397,7 @@ namespace StandardUtilityFinal.Views
                 MessageBox.Show(ScriptExit.Failed, "Enable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
-        private void EnableUnecessaryButton(object sender, RoutedEventArgs e)
+        private void EnableUnnecessaryButton(object sender, RoutedEventArgs e)
         {
 
 
@@ -414,7 +414,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                process.Exited += EnableUnecessaryProcess_Exited;
+                process.Exited += EnableUnnecessaryProcess_Exited;
 
 
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -428,7 +428,7 @@ namespace StandardUtilityFinal.Views
 
 
         }
-        private void EnableUnecessaryProcess_Exited(object sender, EventArgs e)
+        private void EnableUnnecessaryProcess_Exited(object sender, EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 MessageBox.Show("Unecessary Services Enabled Successfully", "Enable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -553,7 +553,7 @@ namespace StandardUtilityFinal.Views
                 MessageBox.Show(ScriptExit.Failed, "Disable Print Services", MessageBoxButton.OK, MessageBoxImage.Warning);
 
         }
-        private void DisableUnecessaryButton(object sender, RoutedEventArgs e)
+        private void DisableUnnecessaryButton(object sender, RoutedEventArgs e)
         {
 
 
@@ -570,7 +570,7 @@ namespace StandardUtilityFinal.Views
 
                 // Enable raising events, including the Exited event
                 process.EnableRaisingEvents = true;
-                process.Exited += DisableUnecessaryProcess_Exited;
+                process.Exited += DisableUnnecessaryProcess_Exited;
 
 
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -584,7 +584,7 @@ namespace StandardUtilityFinal.Views
 
 
         }
-        private void DisableUnecessaryProcess_Exited(object sender, EventArgs e)
+        private void DisableUnnecessaryProcess_Exited(object sender, EventArgs e)
         {
             if (ScriptExit.Succeeded(sender))
                 MessageBox.Show("Unecessary Services Disabled Successfully", "Disable Unecessary Services", MessageBoxButton.OK, MessageBoxImage.Asterisk);
