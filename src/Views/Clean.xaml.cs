@@ -116,19 +116,19 @@ namespace StandardUtilityFinal.Views
                 MessageBox.Show(ScriptExit.Failed, "Windows Update Cache", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
-        private void WindowsErrorReportingButton(object sender, RoutedEventArgs e)
+        private void DeviceCleanupButton(object sender, RoutedEventArgs e)
         {
             // Starts the executable directly without hiding its window and without tracking its
             // exit, so no completion message follows.
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"EXE\DeviceCleanup.exe");
-            Process WindowsErrorProcess = new Process();
+            Process DeviceCleanupProcess = new Process();
             try
             {
-                WindowsErrorProcess.StartInfo.FileName = source;
-                WindowsErrorProcess.StartInfo.Verb = "runas";
-                WindowsErrorProcess.Start();
+                DeviceCleanupProcess.StartInfo.FileName = source;
+                DeviceCleanupProcess.StartInfo.Verb = "runas";
+                DeviceCleanupProcess.Start();
                 // Nothing waits for its exit, so its process handle is released at once.
-                WindowsErrorProcess.Dispose();
+                DeviceCleanupProcess.Dispose();
             }
             catch (Exception)
             {
@@ -140,7 +140,7 @@ namespace StandardUtilityFinal.Views
         /// <summary>
         /// Runs hidden with no exit handler, so the user gets no message when it ends.
         /// </summary>
-        private void DefragButton(object sender, RoutedEventArgs e)
+        private void CleanMgrButton(object sender, RoutedEventArgs e)
         {
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Batch\disons.bat");
             Process CleanMgrProcess = new Process();
