@@ -46,7 +46,6 @@ namespace StandardUtilityFinal.Views
                 // Any failure to launch lands here, not just a missing file. Declining the
                 // elevation prompt also throws, so it shows this same path message.
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         /// <summary>
@@ -59,7 +58,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("MDQS Set Successfully", "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "MDQS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -81,7 +79,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void CSRSSProcess_Exited(object sender, System.EventArgs e)
@@ -90,7 +87,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("CSRSS Set To Real-Time Successfully", "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "CSRSS", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -113,7 +109,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -127,7 +122,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Sticky Keys Disabled Successfully", "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Sticky Keys", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -150,7 +144,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -160,7 +153,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Mouse Acceleration Disabled Successfully", "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Mouse Acceleration", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -182,7 +174,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -195,7 +186,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Keyboard Tweaked Successfully", "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Keyboard Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -217,7 +207,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void MouseTweakProcess_Exited(object sender, System.EventArgs e)
@@ -226,7 +215,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Mouse Tweaked Successfully", "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Mouse Tweaks", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
     }
 }

@@ -42,7 +42,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -55,7 +54,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Ethernet Adapter Tweaked Successfully", "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Tweak Ethernet Adapter Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -78,7 +76,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Ethernet Revert", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void EthernetRevertProcess_Exited(object sender, System.EventArgs e)
@@ -113,7 +110,6 @@ namespace StandardUtilityFinal.Views
                 // Every exception from setup or Start ends here and is reported as a missing path,
                 // including access errors.
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void NICProcess_Exited(object sender, System.EventArgs e)
@@ -122,7 +118,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("NIC Enabled Successfully", "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Enable Network Adapter On-Board Processor", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -145,7 +140,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -155,7 +149,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Nagle's Algorithm Disabled Successfully", "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Nagle's Algorithm", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -180,7 +173,6 @@ namespace StandardUtilityFinal.Views
                 // The warning caption is spelled differently from the success caption in
                 // NPProcess_Exited.
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Network Adapter Power Managment", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -190,7 +182,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Network Adapter Power Management Disabled Successfully", "Network Adapter Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Adapter Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
 
@@ -215,7 +206,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -225,7 +215,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Network Throttling Disabled Successfully", "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -248,7 +237,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -258,7 +246,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Network Limiting Disabled Successfully", "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Network Limiting", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -269,7 +256,6 @@ namespace StandardUtilityFinal.Views
         {
             // AbsoluteUri passes the full escaped form of the NavigateUri set in markup.
             System.Diagnostics.Process.Start(e.Uri.AbsoluteUri);
-            return;
         }
     }
 }

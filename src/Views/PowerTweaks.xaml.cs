@@ -38,7 +38,6 @@ namespace StandardUtilityFinal.Views
             {
                 // Reached for any launch failure, not only a missing script file.
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -51,7 +50,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Power Plan Set Successfully", "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "DORVELIN Power Plan", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -73,7 +71,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -83,7 +80,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Power Throttling Disabled Successfully", "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Disable Power Throttling", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -106,7 +102,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void HibernationProcess_Exited(object sender, System.EventArgs e)
@@ -115,7 +110,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Hibernation Disabled Successfully", "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Disable Hibernation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -138,7 +132,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -148,7 +141,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Coalescing Timer Interval Disabled Successfully", "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Coalescing Timer Interval", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -170,7 +162,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void EnergyProcess_Exited(object sender, System.EventArgs e)
@@ -179,7 +170,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Energy Estimation Disabled Successfully", "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Energy Estimation", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -209,7 +199,6 @@ namespace StandardUtilityFinal.Views
                 // A launch failure skips the wait notice above, because the exception is thrown
                 // from Start before it is shown.
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -223,7 +212,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("HIPM & DIP Disabled Successfully", "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "HIPM & DIP", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -245,7 +233,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
         private void IdleProcess_Exited(object sender, System.EventArgs e)
@@ -254,7 +241,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("Idle Power Management Disabled Successfully", "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "Idle Power Management", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
 
         /// <summary>
@@ -277,7 +263,6 @@ namespace StandardUtilityFinal.Views
             catch (System.Exception)
             {
                 System.Windows.MessageBox.Show("System Cannot Find Specified Path. Please Try Again or Contact Administrator", "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                return;
             }
         }
 
@@ -291,7 +276,6 @@ namespace StandardUtilityFinal.Views
                 System.Windows.MessageBox.Show("USB Power Saving Features Disabled Successfully", "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
             else
                 System.Windows.MessageBox.Show(ScriptExit.Failed, "USB Power Settings", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-            return;
         }
     }
 }
